@@ -8,11 +8,11 @@ namespace ConsoleApp1
         public string nev;
         public int ar;
         public int mennyiseg;
-        public Termek(string Nev, int Ar, int Mennyisegg)
+        public Termek(string Nev, int Ar, int Mennyiseg)
         {
             nev = Nev;
             ar = Ar;
-            mennyiseg = Mennyisegg;
+            mennyiseg = Mennyiseg;
         }
     }
     class Rendeles
